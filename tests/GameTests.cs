@@ -89,9 +89,10 @@ public class GameTests
         Assert.Equal(0.01f, Time.timeScale);
         Assert.True(Last("GameOverPanel").activeSelf);
         Assert.All(new[] { "ScoreText", "BestScoreText", "BestText" }, name => Assert.Equal(Color.white, Text(name).color));
-        Run("play\nover\nrestart");
-        Assert.Equal(0, Scene());
         Run("play\nover\nback");
+        Assert.Equal(0, Scene());
+        Run("play\nover\nrestart");
+        Assert.Equal(1, Scene());
         Assert.Equal(1, Time.timeScale);
         Assert.False(Last("GameOverPanel").activeSelf);
     }
