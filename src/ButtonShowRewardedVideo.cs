@@ -11,9 +11,9 @@ public class ButtonShowRewardedVideo : ButtonBase
     public override void OnClicked()
     {
         // The callback only prints the reported result.
-        AdsManager.instance.ShowRewardedVideo((obj) => 
+        AdsManager.instance.ShowRewardedVideo((success) => 
         {
-            print("rewarded video success ? ===> " + obj);
+            print("rewarded video success ? ===> " + success);
         });
     }
 }
